@@ -150,11 +150,13 @@ namespace SudokuHelper
 			while (!IsSolved(Answer))
 			{
 				Application.DoEvents();
-				// The wCancel form doubles as the cancel signal; without it the fill aborts
-				// immediately.
-				if (Application.OpenForms["wCancel"] == null || !Application.OpenForms["wCancel"].Visible) return 2;
+				// The wCancel form doubles as the cancel signal, except in automatic generation,
+				// which has none.
+				wCancel CancelWindow = AutoGen ? null : Application.OpenForms["wCancel"] as wCancel;
+				if (!AutoGen && (CancelWindow == null || !CancelWindow.Visible)) return 2;
 				if (DateTime.Now > Timeout) return 0;
-				((Application.OpenForms["wCancel"] as wCancel).pbProgress).Value = (int)((DateTime.Now.Ticks - StartTime.Ticks) * 100 / TimeOut.Ticks);
+				if (CancelWindow != null)
+					CancelWindow.pbProgress.Value = (int)((DateTime.Now.Ticks - StartTime.Ticks) * 100 / TimeOut.Ticks);
 				int Value = 0;
 				int Unumber = 0;
 				int Testnumber = 0;

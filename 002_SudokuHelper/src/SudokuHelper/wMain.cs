@@ -145,7 +145,7 @@ namespace SudokuHelper
         // string property. Two files "a.sh3" and "b.sh3" travel as "a.sh3|b.sh3".
         string files2Load = string.Join("|", files);
         IpcClientChannel clientChannel = new IpcClientChannel();
-        ChannelServices.RegisterChannel(clientChannel, true);
+        ChannelServices.RegisterChannel(clientChannel, false);
         // This URI must match the server channel name "SudokuHelper" and the object name
         // "LoadFile" registered in the else branch. Otherwise the forwarding call cannot reach the
         // first instance.
@@ -170,7 +170,7 @@ namespace SudokuHelper
         // First instance: it listens under the channel name "SudokuHelper" and uses a single
         // shared LoadFile object. Every later launch therefore talks to the same object.
         IpcServerChannel serverChannel = new IpcServerChannel("SudokuHelper");
-        ChannelServices.RegisterChannel(serverChannel, true);
+        ChannelServices.RegisterChannel(serverChannel, false);
         RemotingConfiguration.RegisterWellKnownServiceType(typeof(LoadFile), "LoadFile", WellKnownObjectMode.Singleton);
         Console.WriteLine("Listening on {0}", serverChannel.GetChannelUri());
       }
