@@ -302,6 +302,8 @@ namespace SudokuHelper
 		{
 			if (Generated && !NotUnique)
 				return Answer;
+			if (Repeats(WorkGrid.Cells.Select(c => c.Value).ToArray()))
+				return null;
 			int[,] solved = GridSolver.DoSolve(WorkGrid.Cells);
 			if (solved == null)
 				return null;
@@ -314,13 +316,16 @@ namespace SudokuHelper
 		/// </summary>
 		private static bool IsSolved(int[] Values)
 		{
-			if (Values.Contains(0))
-				return false;
+			return !Values.Contains(0) && !Repeats(Values);
+		}
+
+		private static bool Repeats(int[] Values)
+		{
 			for (int i = 0; i < 81; i++)
 				for (int j = i + 1; j < 81; j++)
-					if (Values[i] == Values[j] && (i / 9 == j / 9 || i % 9 == j % 9 || (i / 27 == j / 27 && i % 9 / 3 == j % 9 / 3)))
-						return false;
-			return true;
+					if (Values[i] != 0 && Values[i] == Values[j] && (i / 9 == j / 9 || i % 9 == j % 9 || (i / 27 == j / 27 && i % 9 / 3 == j % 9 / 3)))
+						return true;
+			return false;
 		}
 
 		private void SetValue(SudokuCell Cell, int Value)
