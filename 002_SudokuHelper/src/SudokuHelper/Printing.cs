@@ -33,16 +33,19 @@ namespace SudokuHelper
 		private void PrtDoc_PrintPage(object sender, PrintPageEventArgs e)
 		{
 			Graphics g = e.Graphics;
-			g.PageUnit = GraphicsUnit.Millimeter;
-			float size = (float)ProfileString.GetIniParam("Options", "GridSize", 120.0);
-			float left = (float)ProfileString.GetIniParam("Options", "MarginLeft", 45.0);
-			float top = (float)ProfileString.GetIniParam("Options", "MarginTop", 15.0);
+			// The page is measured in hundredths of an inch; the options are in millimetres.
+			float mm = 100 / 25.4f;
+			float size = (float)ProfileString.GetIniParam("Options", "GridSize", 120.0) * mm;
+			float left = (float)ProfileString.GetIniParam("Options", "MarginLeft", 45.0) * mm;
+			float top = (float)ProfileString.GetIniParam("Options", "MarginTop", 15.0) * mm;
 			string clues = ProfileString.GetIniParam("Options", "PrintClue", "None");
 			float step = size / 9;
 			StringFormat center = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
-			using (Font valueFont = new Font(FontFamily.GenericSansSerif, step * 0.5f, FontStyle.Regular, GraphicsUnit.Millimeter))
-			using (Font lockedFont = new Font(FontFamily.GenericSansSerif, step * 0.5f, FontStyle.Bold, GraphicsUnit.Millimeter))
-			using (Font clueFont = new Font(FontFamily.GenericSansSerif, step * 0.2f, FontStyle.Regular, GraphicsUnit.Millimeter))
+			// Font sizes in points (72 to the inch) for half and a fifth of a cell.
+			float points = step * 72 / 100;
+			using (Font valueFont = new Font(FontFamily.GenericSansSerif, points * 0.5f))
+			using (Font lockedFont = new Font(FontFamily.GenericSansSerif, points * 0.5f, FontStyle.Bold))
+			using (Font clueFont = new Font(FontFamily.GenericSansSerif, points * 0.2f))
 			{
 				foreach (SudokuCell cell in GridForm.WorkGrid.Cells)
 				{
@@ -58,7 +61,7 @@ namespace SudokuHelper
 			}
 			// Thick lines around the blocks, thin ones between the cells.
 			for (int i = 0; i <= 9; i++)
-				using (Pen pen = new Pen(Color.Black, i % 3 == 0 ? 0.7f : 0.2f))
+				using (Pen pen = new Pen(Color.Black, i % 3 == 0 ? 0.7f * mm : 0.2f * mm))
 				{
 					g.DrawLine(pen, left, top + i * step, left + size, top + i * step);
 					g.DrawLine(pen, left + i * step, top, left + i * step, top + size);
