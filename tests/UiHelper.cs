@@ -1,9 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -63,6 +68,26 @@ namespace SudokuHelper.Tests
 				form.DialogResult = Answer;
 			}, form => form.GetType().Name == "MessageBoxForm");
 			return texts;
+		}
+
+		public static int FreePort()
+		{
+			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			return port;
+		}
+
+		/// <summary>
+		/// Waits up to 10 s for a server started by a test to listen on the port.
+		/// </summary>
+		public static void WaitForPort(int Port)
+		{
+			Stopwatch wait = Stopwatch.StartNew();
+			while (wait.ElapsedMilliseconds < 10000)
+				try { new TcpClient("127.0.0.1", Port).Close(); return; }
+				catch (SocketException) { Thread.Sleep(100); }
 		}
 
 		/// <summary>

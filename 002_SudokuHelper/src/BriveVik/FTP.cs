@@ -254,7 +254,7 @@ namespace BriveVik
             else
             {
                 SendCommand("LIST -a");
-                if (StatusCode != 150 && StatusCode != 226)
+                if (StatusCode != 150 && StatusCode != 125 && StatusCode != 226)
                 {
                     SendMessage("Status : " + SafeResult(Result) + "\n", MsgType.Error);
                     return Msg;
@@ -758,7 +758,7 @@ namespace BriveVik
 
             // dans cette if on mi dans la var FileSize la taille du fichier
             if (StatusCode == 213)
-                long.TryParse(SafeResult(Result), out FileSize);
+                long.TryParse(SafeResult(Result).Substring(4), out FileSize);
             else
             {
                 SendMessage("Status : " + SafeResult(Result) + "\n", MsgType.Error);

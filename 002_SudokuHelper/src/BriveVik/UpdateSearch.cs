@@ -32,7 +32,12 @@ namespace BriveVik {
 			if (IsNewer(latest, Application.ProductVersion)) {
 				if (MessageBox.Show(string.Format("La version {0} est disponible (version actuelle : {1}).\nOuvrir la page de téléchargement ?", latest, Application.ProductVersion),
 				                    "Mise à jour", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-					Process.Start(site);
+					try {
+						Process.Start(site);
+					}
+					catch (Exception ex) {
+						ErrorHandling.TraiteErreur(ex);
+					}
 			}
 			else if (Verbose)
 				MessageBox.Show(string.Format("La version {0} est à jour.", Application.ProductVersion), "Mise à jour", MessageBoxButtons.OK, MessageBoxIcon.Information);
