@@ -108,7 +108,7 @@ namespace BriveVik {
 					lines.Add(line);
 				}
 				Directory.CreateDirectory(Path.GetDirectoryName(IniFileName));
-				File.WriteAllLines(IniFileName, lines, Encoding.UTF8);
+				File.WriteAllLines(IniFileName, lines, new UTF8Encoding(false));
 			}
 		}
 	}

@@ -157,7 +157,7 @@ namespace SudokuHelper
 				return;
 			}
 			foreach (SudokuCell cell in WorkGrid.Cells)
-				if (cell.Value == 0)
+				if (cell.Value != solution[cell.Row * 9 + cell.Col])
 					SetValue(cell, solution[cell.Row * 9 + cell.Col]);
 			UpdateGrid();
 		}

@@ -14,14 +14,13 @@ namespace SudokuHelper
 
 		private void InitializeComponent()
 		{
-			this.SuspendLayout();
+			// Mono lays the preview out only when the layout is not suspended here.
 			// 
 			// wPreview
 			// 
 			this.ClientSize = new System.Drawing.Size(700, 600);
 			this.Name = "wPreview";
 			this.Text = "Aperçu avant impression";
-			this.ResumeLayout(false);
 		}
 	}
 }
