@@ -15,6 +15,8 @@ namespace SudokuHelper
 			BriveVik.ProfileString.InifileInAppPath = true;
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
+			// An error left unhandled by a window is told to the user, who keeps the program.
+			Application.ThreadException += (sender, e) => BriveVik.ErrorHandling.TraiteErreur(e.Exception);
 			Application.Run(new wMultiGen());
 		}
 	}

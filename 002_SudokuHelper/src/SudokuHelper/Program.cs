@@ -13,6 +13,8 @@ namespace SudokuHelper
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
+			// An error left unhandled by a window is told to the user, who keeps the program.
+			Application.ThreadException += (sender, e) => BriveVik.ErrorHandling.TraiteErreur(e.Exception);
 			Application.Run(new wMain());
 		}
 	}

@@ -14,6 +14,9 @@ namespace SudokuHelper
 			lblVersion.Text = "Version " + Application.ProductVersion;
 		}
 
+		/// <summary>
+		/// The timer closes the start splash; a click closes it, or the About box.
+		/// </summary>
 		private void TmrSplash_Tick(object sender, EventArgs e)
 		{
 			Close();
@@ -35,6 +38,7 @@ namespace SudokuHelper
 			this.lblTitle.Size = new System.Drawing.Size(296, 40);
 			this.lblTitle.Text = "Sudoku Helper";
 			this.lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.lblTitle.Click += new System.EventHandler(this.TmrSplash_Tick);
 			// 
 			// lblVersion
 			// 
@@ -42,6 +46,7 @@ namespace SudokuHelper
 			this.lblVersion.Name = "lblVersion";
 			this.lblVersion.Size = new System.Drawing.Size(296, 20);
 			this.lblVersion.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.lblVersion.Click += new System.EventHandler(this.TmrSplash_Tick);
 			// 
 			// tmrSplash
 			// 
@@ -60,6 +65,7 @@ namespace SudokuHelper
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Sudoku Helper";
+			this.Click += new System.EventHandler(this.TmrSplash_Tick);
 			this.ResumeLayout(false);
 		}
 
