@@ -280,7 +280,8 @@ namespace BriveVik
             if (StatusMessage.Contains("No files found"))
                 Msg = new string[0];
 
-            ReadResponse();
+            if (StatusCode != 226)     // La fin du transfert a pu arriver avec la réponse à LIST
+                ReadResponse();
             if (StatusCode != 226)
                 Msg = new string[0];
 
@@ -693,7 +694,7 @@ namespace BriveVik
             SendCommand("RETR " + FtpPath);
 
             //Lecture de la réponse du serveur
-            if ((StatusCode != 150 && StatusCode != 125))
+            if ((StatusCode != 150 && StatusCode != 125 && StatusCode != 226))
             {
                 SendMessage("Status : " + SafeResult(Result) + "\n", MsgType.Error);
                 return false;
@@ -733,7 +734,8 @@ namespace BriveVik
             if (Canceled)       // Si l'user a cancel le DL
                 return false;
 
-            ReadResponse();     // Lecture de la réponse du serveur
+            if (StatusCode != 226)  // La fin du transfert a pu arriver avec la réponse à RETR
+                ReadResponse();     // Lecture de la réponse du serveur
             if ((StatusCode != 226 && StatusCode != 250))
             {
                 SendMessage("Status : " + SafeResult(Result) + "\n", MsgType.Error);
