@@ -272,8 +272,9 @@ namespace SudokuHelper
 					SudokuCell cell = WorkGrid.Cells[i];
 					cell.Locked = parts[1] == "1";
 					cell.Value = ReadDigits(parts[0]).Single();
+					int[] switchedOff = ReadDigits(parts[2]);
 					for (int Num = 1; Num <= 9; Num++)
-						cell.SetInhib(Num, ReadDigits(parts[2]).Contains(Num));
+						cell.SetInhib(Num, switchedOff.Contains(Num));
 				}
 				FilePath = FileName;
 				Text = Path.GetFileNameWithoutExtension(FileName);
