@@ -89,7 +89,7 @@ namespace SudokuHelper
 			Invalidate();
 		}
 
-		private static Color IniColor(int Num, Color Default)
+		internal static Color IniColor(int Num, Color Default)
 		{
 			return Color.FromArgb(ProfileString.GetIniParam("Options", "Color_" + Num, Default.ToArgb()));
 		}

@@ -74,7 +74,7 @@ namespace SudokuHelper
 
 		public void UpdateColors()
 		{
-			BackColor = System.Drawing.Color.FromArgb(ProfileString.GetIniParam("Options", "Color_2", System.Drawing.Color.Black.ToArgb()));
+			BackColor = SudokuCell.IniColor(2, System.Drawing.Color.Black);
 			foreach (SudokuCell cell in WorkGrid.Cells)
 				cell.UpdateColors();
 		}
