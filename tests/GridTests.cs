@@ -187,10 +187,15 @@ namespace SudokuHelper.Tests
 			             opened.WorkGrid.Cells.Select(c => c.Value + ";" + c.Locked + ";" + c.GetInhib(4)));
 			Assert.Equal(1, Ui.Get<MruStripMenu>(F.Main, "mruMenu").FindFilenameNumber(file));
 
+			opened.WorkGrid.Cells[0].Focus();
+			Assert.False(Btn("btnValue1").Enabled);
+
 			File.WriteAllLines(file, File.ReadAllLines(file).Take(40));
 			int count = F.Main.MdiChildren.Length;
 			Assert.Contains("n'est pas une grille valide", Ui.Answer(() => F.Main.OnMruFile(0, file)).Single());
 			Assert.Equal(count, F.Main.MdiChildren.Count(f => !f.IsDisposed));
+			// The grid left active again is the one the panels serve: its locked clue stays grey.
+			Assert.False(Btn("btnValue1").Enabled);
 		}
 
 		[Fact]

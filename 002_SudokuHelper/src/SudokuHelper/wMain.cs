@@ -52,6 +52,10 @@ namespace SudokuHelper
       InitializeComponent();
 
       Application.Idle += new EventHandler(Application_Idle);
+      // Mono activates the grid left on top after another one closes or fails to open without
+      // telling this window: the status bar and the panels are refreshed for it here.
+      foreach (MdiClient client in Controls.OfType<MdiClient>())
+        client.ControlRemoved += delegate { WMain_MdiChildActivate(this, EventArgs.Empty); ActiveCell = null; };
       
       BriveVik.ProfileString.InifileInAppPath = true;
 
@@ -195,6 +199,7 @@ namespace SudokuHelper
           hasParamFile = true;
           wGrid grid = new wGrid();
           grid.MdiParent = this;
+          grid.GridCellChange += new EventHandler<SdkuCellChangeEventArgs>(OnGridCellChange);
           grid.Show();
           if (grid.LoadFile(filename))
           {
@@ -315,6 +320,7 @@ namespace SudokuHelper
       wGrid grid = new wGrid();
       grid.NotUnique = lvlFrm.chkNotUnique.Checked;
       grid.MdiParent = this;
+      grid.GridCellChange += new EventHandler<SdkuCellChangeEventArgs>(OnGridCellChange);
       grid.Text = "Grille n °" + (++GridNum).ToString();
       // The level is stored as a double and truncated to an int: 5.0 gives 5 and 5.9 also gives 5.
       grid.GameLevel = (int)ProfileString.GetIniParam("Options", "LevelValue", 5.0);
@@ -550,6 +556,7 @@ namespace SudokuHelper
       grid.Text = Path.GetFileNameWithoutExtension(filename);
 
       grid.MdiParent = this;
+      grid.GridCellChange += new EventHandler<SdkuCellChangeEventArgs>(OnGridCellChange);
       // The grid is shown before loading and disposed if the load fails, so a failed open leaves
       // no window behind.
       grid.Show();
