@@ -14,6 +14,7 @@ namespace SudokuHelper.Tests
 		{
 			public string Name;
 			public int Count;
+			public string Comment { get; set; }
 		}
 
 		[Fact]
@@ -42,11 +43,29 @@ namespace SudokuHelper.Tests
 					Assert.Equal(9000, complete);
 					Assert.True(ftp.GetDirList("/a/b").ContainsKey("/a/b/f.txt"));
 					Assert.Equal(9000, ftp.FileSize("/a/b/f.txt"));
+					// A download slower than 30 s, here a progress handler that takes that long, is whole.
+					bool slow = true;
+					ftp.TransfertEvent += (s, e) => { if (slow) Thread.Sleep(31000); slow = false; };
 					Assert.True(ftp.DownloadFile("/a/b/f.txt", local + ".back"));
 					Assert.Equal(File.ReadAllText(local), File.ReadAllText(local + ".back"));
+					// A refused download leaves the local file free.
+					Assert.False(ftp.DownloadFile("/a/b/absent.txt", local + ".absent"));
+					File.WriteAllText(local + ".absent", "");
+					// The server's clock, read from a file it lists, agrees with this one in any time zone.
+					string zone = Environment.GetEnvironmentVariable("TZ");
+					Environment.SetEnvironmentVariable("TZ", "Asia/Kolkata");
+					TimeZoneInfo.ClearCachedData();
+					Assert.Equal(TimeSpan.Zero, FTP.GetTimeDiff(ftp));
+					Environment.SetEnvironmentVariable("TZ", zone);
+					TimeZoneInfo.ClearCachedData();
+					// A listing the server refuses is no listing, not the previous one.
+					Assert.NotEmpty(ftp.GetDirList("/a"));
+					Assert.True(ftp.ChangeWorkingDirectory("/a/b") && ftp.DeleteFile("f.txt") && ftp.RemoveDirectory("/a/b"));
+					Assert.Null(ftp.GetListFiles());
 					Assert.True(ftp.DeleteDirectory("/a"));
 					Assert.Empty(Directory.GetFileSystemEntries(root));
 					ftp.CloseConnection();
+					Assert.False(ftp.KeepAlive());
 				}
 				finally
 				{
@@ -71,6 +90,11 @@ namespace SudokuHelper.Tests
 			Assert.False(NorvivoDiv.TraitePartialDate(ref date));
 			date = "31/02/24";
 			Assert.False(NorvivoDiv.TraitePartialDate(ref date));
+			// The last 31st not after today, whatever the months and the year in between.
+			date = "31";
+			Assert.True(NorvivoDiv.TraitePartialDate(ref date, true));
+			Assert.Equal(31, DateTime.Parse(date).Day);
+			Assert.InRange(DateTime.Parse(date), DateTime.Today.AddDays(-62), DateTime.Today);
 		}
 
 		[Fact]
@@ -98,6 +122,7 @@ namespace SudokuHelper.Tests
 			Assert.Equal("1,023 Oct.", NorvivoDiv.FormatFileSize(1023, 0, ' '));
 			Assert.Equal("1.5 Ko", NorvivoDiv.FormatFileSize(1536, 1, ' '));
 			Assert.Equal("2\u00A0Go", NorvivoDiv.FormatFileSize(2L << 30));
+			Assert.Equal("Comment\t", NorvivoDiv.ListObjectProps(new Sample()));
 		}
 
 		[Fact]
@@ -111,7 +136,7 @@ namespace SudokuHelper.Tests
 			Assert.Equal("bc", "abc".Mid(1));
 			Assert.Equal("", "abc".Mid(3, 1));
 			Assert.Equal("b", "abc".Mid(1, 1));
-			Assert.Throws<ArgumentOutOfRangeException>(() => "abc".Mid(1, 5));
+			Assert.Equal("bc", "abc".Mid(1, 5));
 		}
 	}
 }

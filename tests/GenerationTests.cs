@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BriveVik;
 using Xunit;
@@ -52,6 +54,38 @@ namespace SudokuHelper.Tests
 			Assert.DoesNotContain(F.Main.MdiChildren, f => !f.IsDisposed);
 		}
 
+		[Fact]
+		public void GeneratorRevealsCluesKeepsFilledCellsAndGivesNoGridWhenCancelled()
+		{
+			const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static;
+			PropertyInfo answer = typeof(GridGenerator).GetProperty("Answer");
+			// With this draw the first round finds another solution: the cells revealed after it
+			// let a later round of the same attempt accept the grid.
+			int[] solved = GridTests.Solved.Select(c => c - '0').ToArray();
+			GridGenerator.AutoGen = true;
+			GridGenerator.NotUnique = false;
+			GridGenerator.GameLevel = 5;
+			ProfileString.SetIniParam("Options", "ResolLoop", 1);
+			answer.SetValue(null, solved);
+			typeof(GridGenerator).GetField("Rnd", Hidden).SetValue(null, new Random(9));
+			SudokuCell[,] grid = (SudokuCell[,])typeof(GridGenerator).GetMethod("GetUniqueSolution", Hidden).Invoke(null, new object[] { solved });
+			ProfileString.SetIniParam("Options", "ResolLoop", 100);
+			Assert.Equal(47, grid.Cast<SudokuCell>().Count(c => c.Locked));
+
+			// The 2 of block 0 has no free cell left: the filled top-left cell keeps its 1.
+			int[] partial = new int[81];
+			partial[0] = 1;
+			partial[14] = partial[26] = partial[46] = partial[74] = 2;
+			answer.SetValue(null, partial);
+			typeof(GridGenerator).GetMethod("CompleteGrid", Hidden).Invoke(null, null);
+			Assert.Equal(1, GridGenerator.Answer[0]);
+
+			// No cancel window open (closed by the user): no grid.
+			GridGenerator.AutoGen = false;
+			GridGenerator.NotUnique = true;
+			Assert.Null(GridGenerator.CreateGrid());
+		}
+
 		private static wMultiGen Batch(string Folder, int Count, string Action)
 		{
 			wMultiGen gen = new wMultiGen();
@@ -70,7 +104,24 @@ namespace SudokuHelper.Tests
 			string folder = Path.Combine(F.Dir, "batch");
 			if (Directory.Exists(folder)) Directory.Delete(folder, true);
 			Directory.CreateDirectory(folder);
-			Batch(folder, 3, "None").Close();
+			// Each grid's hidden main window is released once the grid is saved.
+			List<Form> mains = new List<Form>();
+			using (Timer timer = new Timer { Interval = 10 })
+			{
+				timer.Tick += (s, e) =>
+				{
+					foreach (wMultiGen gen in Application.OpenForms.OfType<wMultiGen>())
+					{
+						Form main = Ui.Get<wGrid>(gen, "GridForm")?.MdiParent;
+						if (main != null && !mains.Contains(main))
+							mains.Add(main);
+					}
+				};
+				timer.Start();
+				Batch(folder, 3, "None").Close();
+			}
+			Assert.NotEmpty(mains);
+			Assert.All(mains, main => Assert.True(main.IsDisposed));
 			Batch(folder, 2, "None").Close();
 			Assert.Equal(new[] { "1.sh3", "2.sh3", "3.sh3", "4.sh3", "5.sh3" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
 			wGrid grid = new wGrid();

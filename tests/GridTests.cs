@@ -15,7 +15,7 @@ namespace SudokuHelper.Tests
 	[Collection("wMain")]
 	public class GridTests
 	{
-		private const string Solved = "534678912672195348198342567859761423426853791713924856961537284287419635345286179";
+		internal const string Solved = "534678912672195348198342567859761423426853791713924856961537284287419635345286179";
 		private readonly MainFixture F;
 
 		public GridTests(MainFixture Fixture)
@@ -131,6 +131,7 @@ namespace SudokuHelper.Tests
 		{
 			wGrid grid = GridWith("5" + new string('0', 80));
 			Press(grid.WorkGrid.Cells[1], "btnValue3");
+			ProfileString.SetIniParam("Options", "GridHelpNone", true);
 			Assert.NotEmpty(Ui.Answer(() => Ui.Click(F.Main, "MnuGridHideClues_Click")));
 			Ui.Click(F.Main, "MnuGridNoAutoClues_Click");
 			Assert.True(grid.WorkGrid.Cells[2].Avail[5]);
@@ -140,6 +141,9 @@ namespace SudokuHelper.Tests
 			Assert.False(grid.WorkGrid.Cells[2].GetInhib(9));
 			Ui.Click(F.Main, "MnuGridNoAutoClues_Click");
 			Assert.False(grid.WorkGrid.Cells[2].Avail[5]);
+			// The manual clue mode is kept under its own key, not over the hidden-clues one.
+			Assert.False(ProfileString.GetIniParam("Options", "GridNoAutoClues", true));
+			Assert.True(ProfileString.GetIniParam("Options", "GridHelpNone", false));
 
 			Ui.Click(F.Main, "MnuGridCopy_Click");
 			wGrid copy = (wGrid)F.Main.ActiveMdiChild;
@@ -217,6 +221,8 @@ namespace SudokuHelper.Tests
 				Application.DoEvents();
 			call.Wait();
 			Assert.Equal(file, ((wGrid)F.Main.ActiveMdiChild).FilePath);
+			// The remoted command line is read without any message box.
+			Assert.Empty(Ui.Answer(() => new IpcData().Files.ToString()));
 		}
 
 		[Fact]

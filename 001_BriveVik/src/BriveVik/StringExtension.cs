@@ -28,9 +28,8 @@ namespace BriveVik {
 		}
 		
 		public static string Mid(this string Texte,int Debut,int Longueur) {
-			// Only the start is checked; a length running past the end throws. For example,
-			// "abc".Mid(1,5) throws.
-			if (Debut < Texte.Length) return Texte.Substring(Debut,Longueur);
+			// A length running past the end returns the rest of the text: "abc".Mid(1,5) gives "bc".
+			if (Debut < Texte.Length) return Texte.Substring(Debut,Math.Min(Longueur,Texte.Length - Debut));
 			return "";
 		}
 		

@@ -144,6 +144,7 @@ namespace SudokuHelper {
 			this.UseWaitCursor = false;
 			this.cmdCancel.Cursor = System.Windows.Forms.Cursors.Default;
 			if (GridForm != null) {
+				GridForm.MdiParent.Dispose();
 				GridForm.Close();
 				GridForm.Dispose();
 				GridForm = null;
@@ -206,6 +207,8 @@ namespace SudokuHelper {
 					// Pumps messages so Cancel, tray clicks and closing can run between grids.
 					System.Windows.Forms.Application.DoEvents();
 					if (this.Stop) break;
+					// The previous grid and its hidden main window are released before the next ones.
+					if (GridForm != null) GridForm.MdiParent.Dispose();
 					GridForm = new wGrid();
 					GridForm.MdiParent = new wMain();
 					GridForm.NotUnique = this.chkNotUnique.Checked;
@@ -227,7 +230,7 @@ namespace SudokuHelper {
 					if (GridForm == null) break;
 					if (!GridForm.SaveFile(FileName)) {
 						AbortSave = true;
-						System.Windows.Forms.MessageBox.Show(String.Format("La grille n°{0}\n{1}\nn'a pas pu être enregistrée.",D,FileName),"Erreur d'enregistrement",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error);
+						System.Windows.Forms.MessageBox.Show(String.Format("La grille n°{0}\n{1}\nn'a pas pu être enregistrée.",this.lblGridNumValue.Text,FileName),"Erreur d'enregistrement",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error);
 						break;
 					}
 				}
@@ -292,6 +295,7 @@ namespace SudokuHelper {
 			if(F.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
 				this.txttargetPath.Text = F.SelectedPath;
 			}
+			F.Dispose();
 		}
 	
 		void PicHelp_Click(object sender, System.EventArgs e)

@@ -103,7 +103,7 @@ namespace BriveVik
             }
             catch (Exception ex)
             {
-                if (sockCmd != null && sockCmd.Connected)
+                if (sockCmd != null)
                     sockCmd.Close();
                 SendMessage("Status : Couldn't connect to remote server. "+ex.Message + "\n", MsgType.Error);
                 return false;
@@ -114,6 +114,7 @@ namespace BriveVik
             if (StatusCode != 220)
             {
                 CloseConnection();
+                sockCmd.Close();
                 SendMessage("Status : " + SafeResult(Result) + "\n", MsgType.Error);
                 return false;
             }
@@ -234,6 +235,9 @@ namespace BriveVik
                 return null;
             }
 
+            // Une liste précédente n'est pas rendue en cas d'échec
+            Msg = null;
+
             // Récupérer socket data
             sockData = OpenSocketForTransfer();
             if (sockData == null)
@@ -248,6 +252,7 @@ namespace BriveVik
                 if (StatusCode != 150 && StatusCode != 125)
                 {
                     SendMessage("Status : " + SafeResult(Result) + "\n", MsgType.Error);
+                    sockData.Close();
                     return Msg;
                 }
             }
@@ -257,6 +262,7 @@ namespace BriveVik
                 if (StatusCode != 150 && StatusCode != 125 && StatusCode != 226)
                 {
                     SendMessage("Status : " + SafeResult(Result) + "\n", MsgType.Error);
+                    sockData.Close();
                     return Msg;
                 }
             }
@@ -270,6 +276,7 @@ namespace BriveVik
                 if (bytes == 0)
                     break;
                 StatusMessage += Encode.GetString(Buffer, 0, bytes);
+                TimeOuting = DateTime.Now.AddMinutes(0.5);
             }
 
             // On split le résultat par ligne
@@ -379,13 +386,14 @@ namespace BriveVik
                 else
                 {
                     year = DateTime.Now.Year;                             // Sinon si les données sont complète on recupere l'année
-                    if (new DateTime(year, month, day) > DateTime.UtcNow)  // Si le fichier est plus récent que maintenant on enleve 1 a l'année (car l'ftp n'indique pas réellement l'année)
+                    if (month > 0 && new DateTime(year, month, day) > DateTime.UtcNow)  // Si le fichier est plus récent que maintenant on enleve 1 a l'année (car l'ftp n'indique pas réellement l'année)
                         year--;
                     // On parse l'heure et on l'enregistre
                     if (!TimeSpan.TryParse(s_date, out ts))
                         ts = new TimeSpan(0);
                 }
-                File.date = new DateTime(year, month, day).Add(ts);
+                if (month > 0)      // Un mois inconnu laisse la date vide
+                    File.date = new DateTime(year, month, day).Add(ts);
 
                 Elements.Add(File.path, File);      // On l'ajoute a la liste contenant les éléments
             }
@@ -606,16 +614,19 @@ namespace BriveVik
             if ((StatusCode != 125 && StatusCode != 150))
             {
                 SendMessage("Status : " + SafeResult(Result) + "\n", MsgType.Error);
+                if (sock != null)
+                    sock.Close();
                 return false;
             }
             else
                 SendMessage("Status : Uploading File from " + LocalPath + "\n", MsgType.Info);
 
             // Récupération du fichier source et connexion au dest
+            FileStream fsSource = null;
             try
             {
                // Init des varibles
-                FileStream fsSource = new FileStream(LocalPath, FileMode.Open, FileAccess.Read);
+                fsSource = new FileStream(LocalPath, FileMode.Open, FileAccess.Read);
                 long FileSize = fsSource.Length;
                 long Tranfferred = 0;
                 float Percent = -1;
@@ -656,6 +667,8 @@ namespace BriveVik
             catch (Exception ex)
             {
                 SendMessage(string.Format("ERROR - File = {0} : {1}\n", LocalPath, ex.Message), MsgType.Error);
+                if (fsSource != null)
+                    fsSource.Close();
                 return false;
             }
         }
@@ -689,6 +702,11 @@ namespace BriveVik
 
             // Ouverture du canal de données (mode passif) 
             Socket sock = OpenSocketForTransfer();
+            if (sock == null)
+            {
+                destStream.Close();
+                return false;
+            }
 
             // Envoi de la commande de lecture
             SendCommand("RETR " + FtpPath);
@@ -697,10 +715,12 @@ namespace BriveVik
             if ((StatusCode != 150 && StatusCode != 125 && StatusCode != 226))
             {
                 SendMessage("Status : " + SafeResult(Result) + "\n", MsgType.Error);
+                destStream.Close();
+                sock.Close();
                 return false;
             }
 
-            // Création d'un timer de TimeOut de 30 seconde
+            // Création d'un timer de TimeOut de 30 secondes sans données reçues
             DateTime TimeOuting = DateTime.Now.AddMinutes(0.5);
 
             // Lecture des données et écriture dans le fichier
@@ -708,7 +728,7 @@ namespace BriveVik
             float Percent = -1;
 
             Buffer = new byte[TransferBufferSize];
-            while (TimeOuting > DateTime.Now) // On tourne en rond jusqu'a la fin du TimeOuting
+            while (TimeOuting > DateTime.Now) // On tourne en rond tant que des données arrivent avant le TimeOuting
             {   // Récuperation du résultat
                 Bytes = sock.Receive(Buffer, Buffer.Length, SocketFlags.None);   // On lit les données reçues
                 destStream.Write(Buffer, 0, Bytes);     // On les écrit dans le fichier
@@ -721,6 +741,7 @@ namespace BriveVik
 
                 if (Bytes <= 0 || Canceled)
                     break;
+                TimeOuting = DateTime.Now.AddMinutes(0.5);
 
             }
 
@@ -852,7 +873,7 @@ namespace BriveVik
         public static TimeSpan GetTimeDiff(FTP ftp, string DistPath = "/")
         {
             string LocalFile = Path.GetTempFileName();      // ce fichier va servir a CHECK l'heure du fichier en fonction de son time spand
-            string RemoteFile = DistPath + Path.AltDirectorySeparatorChar + Path.GetFileName(LocalFile); // Adresse du fichier sur le serveur
+            string RemoteFile = DistPath.TrimEnd(Path.AltDirectorySeparatorChar) + Path.AltDirectorySeparatorChar + Path.GetFileName(LocalFile); // Adresse du fichier sur le serveur, écrite comme les clés de GetDirList
 
             // Créer 
             File.Create(LocalFile).Close();
@@ -887,22 +908,22 @@ namespace BriveVik
             bool result;
             int tmp_ss;
 
-            // On vide ce qu'il reste en attente sur la socket
-            if ((tmp_ss = sockCmd.Available) > 0)       // S'il y a des données en attente
+            try     // La socket peut être fermée ou absente (déconnexion, connexion échouée)
             {
-                while (tmp_ss > 0)      // tan que c'est pas vide
+                // On vide ce qu'il reste en attente sur la socket
+                if ((tmp_ss = sockCmd.Available) > 0)       // S'il y a des données en attente
                 {
-                    byte[] Tmpbuffer = new byte[tmp_ss];
-                    sockCmd.Receive(Tmpbuffer);         // on lit les données en attente
-                    tmp_ss = sockCmd.Available;         // et on recalcul après la lecture
+                    while (tmp_ss > 0)      // tan que c'est pas vide
+                    {
+                        byte[] Tmpbuffer = new byte[tmp_ss];
+                        sockCmd.Receive(Tmpbuffer);         // on lit les données en attente
+                        tmp_ss = sockCmd.Available;         // et on recalcul après la lecture
+                    }
                 }
-            }
 
-            SendMessage("Command : " + msg + "\n", MsgType.Command); // On signale la commande envoyé
+                SendMessage("Command : " + msg + "\n", MsgType.Command); // On signale la commande envoyé
 
-            byte[] Cmdbuffer = Encode.GetBytes(msg + "\r\n");   // On envoi le messge le recodant en bytes
-            try
-            {
+                byte[] Cmdbuffer = Encode.GetBytes(msg + "\r\n");   // On envoi le messge le recodant en bytes
                 sockCmd.Send(Cmdbuffer, Cmdbuffer.Length, SocketFlags.None);    // On envoi la commande
                 result = ReadResponse();    // On rapporte le résultat 
             }
@@ -1041,7 +1062,7 @@ namespace BriveVik
             }
             catch (Exception ex)
             {
-                if (sock != null && sock.Connected)
+                if (sock != null)
                     sock.Close();
                 SendMessage("Status : Can't connect to remote server ->" + ex.Message + " \n", MsgType.Error);
                 return null;

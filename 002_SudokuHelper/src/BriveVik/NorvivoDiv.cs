@@ -55,7 +55,7 @@ namespace BriveVik {
 			if (!int.TryParse(dtSplit[0], out dtJour)) return false;
 			// With only a day typed, dtMois stays 0 and the check passes, which leads into the
 			// day-only branch.
-			if (dtSplit.Length > 1 && int.TryParse(dtSplit[1], out dtMois) && dtMois < 1 || dtMois > 12) return false;
+			if (dtSplit.Length > 1 && (!int.TryParse(dtSplit[1], out dtMois) || dtMois < 1) || dtMois > 12) return false;
 			if (dtSplit.Length > 2) int.TryParse(dtSplit[2], out dtAn);
 
 
@@ -65,10 +65,11 @@ namespace BriveVik {
 				dtAn = DateTime.Now.Year;
 
 				// An impossible day for the month makes the DateTime constructor throw, which is
-				// reported as false.
+				// reported as false. ForceBefore goes back month by month, across years, to the
+				// last month holding that day.
 				try {
-					while (ForceBefore && new DateTime(dtAn, dtMois, dtJour) > DateTime.Now)
-						dtMois--;
+					while (ForceBefore && (dtJour > DateTime.DaysInMonth(dtAn, dtMois) || new DateTime(dtAn, dtMois, dtJour) > DateTime.Now))
+						if (--dtMois == 0) { dtMois = 12; dtAn--; }
 
 					dateVal = new DateTime(dtAn, dtMois, dtJour);
 					PartialDate = dateVal.ToString("d");
@@ -186,11 +187,11 @@ namespace BriveVik {
 		/// <returns>True once the file is written</returns>
 		public static bool Serialize(object Srce, string FilePath) {
 			// Overwrites any existing file at FilePath.
-			TextWriter sw = new StreamWriter(FilePath, false);
-
-			XmlSerializer xmlsrzr = new XmlSerializer(Srce.GetType());
-			xmlsrzr.Serialize(sw, Srce);
-			sw.Close();
+			using (TextWriter sw = new StreamWriter(FilePath, false)) {
+				XmlSerializer xmlsrzr = new XmlSerializer(Srce.GetType());
+				xmlsrzr.Serialize(sw, Srce);
+				sw.Close();
+			}
 
 			return true;
 		}
@@ -203,13 +204,14 @@ namespace BriveVik {
 			// A missing file yields null rather than an exception.
 			if (!File.Exists(FilePath)) return null;
 
-			TextReader sr = new StreamReader(FilePath);
-			XmlSerializer xmlsrzr = new XmlSerializer(DestType);
+			using (TextReader sr = new StreamReader(FilePath)) {
+				XmlSerializer xmlsrzr = new XmlSerializer(DestType);
 
-			object wRet = xmlsrzr.Deserialize(sr);
-			sr.Close();
+				object wRet = xmlsrzr.Deserialize(sr);
+				sr.Close();
 			
-			return wRet;
+				return wRet;
+			}
 		}
 
 		public static void ClearConsole() {
@@ -251,7 +253,7 @@ namespace BriveVik {
 			Dictionary<string, string> Ret = new Dictionary<string, string>();
 			foreach(PropertyInfo pi in Object.GetType().GetProperties()) {
 				// Duplicate property names would make Add throw.
-				Ret.Add(pi.Name, pi.GetValue(Object).ToString());
+				Ret.Add(pi.Name, pi.GetValue(Object)?.ToString());
 			}
 			return Ret;
 		}

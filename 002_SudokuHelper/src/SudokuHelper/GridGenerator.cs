@@ -286,9 +286,9 @@ namespace SudokuHelper
 				SudokuCell[,] CurrentGrid = GetStartingGrid(Answer);
 				if (CurrentGrid == null) return null;
 				int[,] R = null;
-				IsValid = true;
 				for (int i = 0; i < 4; i++)
 				{
+					IsValid = true;
 					int j;
 					for (j = 0; j < ResolValid; j++)
 					{
@@ -402,7 +402,7 @@ namespace SudokuHelper
 					for (int i = 0; i < 9; i++)
 					{
 						int Index = GetIndexFromBlock(Blk, i);
-						if (IsValidValue(Index, Value_))
+						if (Answer[Index] == 0 && IsValidValue(Index, Value_))
 						{
 							Count++;
 							PossiblePosition = Index;
@@ -472,13 +472,14 @@ namespace SudokuHelper
 
 		public static SudokuCell[,] CreateGrid()
 		{
-			// Regenerates base blocks for up to 20 seconds while the fill fails or is cancelled.
+			// Regenerates base blocks for up to 20 seconds while the fill fails; a cancel or the
+			// time limit leaves no grid.
 			DateTime Dt = DateTime.Now + new TimeSpan(0, 0, 20);
 			do
 			{
 				StartingGrid();
 			} while ((CompleteGrid() <= 0) && (DateTime.Now < Dt));
-			return GetUniqueSolution(Answer);
+			return IsSolved(Answer) ? GetUniqueSolution(Answer) : null;
 		}
 	}
 }

@@ -13,7 +13,6 @@ namespace SudokuHelper
 			get
 			{
 				Console.WriteLine("x");
-				MessageBox.Show(string.Join("\n", Environment.GetCommandLineArgs()));
 				return Environment.GetCommandLineArgs();
 			}
 		}

@@ -168,6 +168,7 @@ namespace SudokuHelper
           // call throws.
           Application.ExitThread();
         }
+        return;
       }
       else
       {
@@ -309,7 +310,10 @@ namespace SudokuHelper
       // The level dialog is shown unless the "LevelAsk" option is true. Only a Cancel in that
       // dialog stops generation.
       if (!ProfileString.GetIniParam("Options", "LevelAsk", false) && lvlFrm.ShowDialog(this) == DialogResult.Cancel)
+      {
+        lvlFrm.Dispose();
         return;
+      }
 
       this.UseWaitCursor = true;
 
@@ -319,6 +323,7 @@ namespace SudokuHelper
 
       wGrid grid = new wGrid();
       grid.NotUnique = lvlFrm.chkNotUnique.Checked;
+      lvlFrm.Dispose();
       grid.MdiParent = this;
       grid.GridCellChange += new EventHandler<SdkuCellChangeEventArgs>(OnGridCellChange);
       grid.Text = "Grille n °" + (++GridNum).ToString();
@@ -666,7 +671,7 @@ namespace SudokuHelper
       if (actif != null)
         actif.Activate();
       UpdateCommands();
-      ProfileString.SetIniParam("Options", "GridHelpNone", checked_);
+      ProfileString.SetIniParam("Options", "GridNoAutoClues", checked_);
     }
 
     private void MnuGridCopy_Click(object sender, EventArgs e)
@@ -1061,6 +1066,7 @@ namespace SudokuHelper
     {
       if (disposing && (components != null))
         components.Dispose();
+      Application.Idle -= new EventHandler(Application_Idle);
       base.Dispose(disposing);
     }
 
