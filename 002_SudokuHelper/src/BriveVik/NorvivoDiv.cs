@@ -190,7 +190,6 @@ namespace BriveVik {
 			using (TextWriter sw = new StreamWriter(FilePath, false)) {
 				XmlSerializer xmlsrzr = new XmlSerializer(Srce.GetType());
 				xmlsrzr.Serialize(sw, Srce);
-				sw.Close();
 			}
 
 			return true;
@@ -208,8 +207,7 @@ namespace BriveVik {
 				XmlSerializer xmlsrzr = new XmlSerializer(DestType);
 
 				object wRet = xmlsrzr.Deserialize(sr);
-				sr.Close();
-			
+
 				return wRet;
 			}
 		}
