@@ -36,7 +36,7 @@ namespace BriveVik {
 			// Si parse date ok sans modif
 			if(PartialDate.IsDate()) {
 				// A full date in the future is kept only when ForceBefore is off; otherwise it
-				// falls through to the partial handling below.
+				// falls through to the partial handling below, which refuses it.
 				if (DateTime.Parse(PartialDate) <= DateTime.Now || !ForceBefore) {
 					PartialDate = DateTime.Parse(PartialDate).ToString("d");
 					return true;
@@ -108,6 +108,7 @@ namespace BriveVik {
 					dtAn += (int)Math.Floor(DateTime.Now.Year / 100d) * 100;
 
 				dateVal = new DateTime(dtAn, dtMois, dtJour);
+				if (ForceBefore && dateVal > DateTime.Now) return false;
 
 				PartialDate = dateVal.ToString("d");
 				return true;

@@ -420,16 +420,15 @@ namespace SudokuHelper
 
 		public static int GetTestCell()
 		{
-			int LastCount = 0;
+			int LastCount = 10;
 			List<int> TestCells = new List<int>();
 			for (int Index = 0; Index < 81; Index++)
 			{
 				int Count = 0;
-				// Counts candidates only for blank cells; filled cells keep Count 0 and are
-				// skipped.
+				// Counts candidates only for blank cells; filled cells are skipped.
 				if (Answer[Index] == 0)
 				{
-					for (int Val = 0; Val < 9; Val++)
+					for (int Val = 1; Val <= 9; Val++)
 					{
 						if (IsValidValue(Index, Val))
 						{
@@ -437,11 +436,11 @@ namespace SudokuHelper
 						}
 					}
 				}
-				if (Count > 0)
+				if (Answer[Index] == 0)
 				{
-					// Keeps the blank cells with the fewest candidates and returns one of them at
-					// random, or -1 when none is blank.
-					if ((Count < LastCount) || (LastCount == 0))
+					// Keeps the blank cells with the fewest candidates, none included, and returns
+					// one of them at random, or -1 when none is blank.
+					if (Count < LastCount)
 					{
 						TestCells = new List<int>();
 						TestCells.Add(Index);

@@ -331,11 +331,12 @@ namespace SudokuHelper
       grid.GameLevel = (int)ProfileString.GetIniParam("Options", "LevelValue", 5.0);
       try
       {
-        if (grid.CreateGrid())
+        // No grid while the cancel window is still shown: the time limit ran out.
+        if (grid.CreateGrid() || frmCancel.Visible)
         {
           // Cell colours are refreshed after Show so that locked cells get their fixed-value
           // colours.
-          if (frmCancel != null)
+          if (grid.Generated)
           {
             grid.Show();
             foreach (SudokuCell cell in grid.WorkGrid.Cells)
