@@ -435,9 +435,6 @@ namespace SudokuHelper
 							Count++;
 						}
 					}
-				}
-				if (Answer[Index] == 0)
-				{
 					// Keeps the blank cells with the fewest candidates, none included, and returns
 					// one of them at random, or -1 when none is blank.
 					if (Count < LastCount)
