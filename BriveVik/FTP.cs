@@ -628,22 +628,22 @@ namespace BriveVik
                // Init des varibles
                 fsSource = new FileStream(LocalPath, FileMode.Open, FileAccess.Read);
                 long FileSize = fsSource.Length;
-                long Tranfferred = 0;
+                long Transferred = 0;
                 float Percent = -1;
 
                 Buffer = new byte[TransferBufferSize];
                 // Tant qu'il nous reste du bytes dans le fichiers on envoi
                 while ((Bytes = fsSource.Read(Buffer, 0, Buffer.Length)) > 0)
                 {
-                    Tranfferred += sock.Send(Buffer, Bytes, SocketFlags.None);
-                    Percent = (float)Math.Round((float)Tranfferred / FileSize * 100, 0); // On calcul le pourenqtage de l'envoi du fichier
-                    OnRaiseTransfertEvent(Tranfferred, Percent, false);  // .. on l'envoi a l'event init en haut de la class
+                    Transferred += sock.Send(Buffer, Bytes, SocketFlags.None);
+                    Percent = (float)Math.Round((float)Transferred / FileSize * 100, 0); // On calcul le pourenqtage de l'envoi du fichier
+                    OnRaiseTransfertEvent(Transferred, Percent, false);  // .. on l'envoi a l'event init en haut de la class
                     if (Canceled)           // S'il a était annulé on stop tout
                         break;
                 }
 
                 fsSource.Close();       // On ferme la source
-                OnRaiseTransfertEvent(Tranfferred, Percent, true);       // On notifie que l'envoi et fini
+                OnRaiseTransfertEvent(Transferred, Percent, true);       // On notifie que l'envoi et fini
 
                 if (sock.Connected)     // On ferme la socket on enfin
                     sock.Close();

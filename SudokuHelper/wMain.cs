@@ -879,7 +879,7 @@ namespace SudokuHelper
       frm.ShowDialog(this);
     }
 
-    private void MnuHekpUpdate_Click(object sender, EventArgs e)
+    private void MnuHelpUpdate_Click(object sender, EventArgs e)
     {
       UpdateSearch.DoUpdSearch(true);
     }
@@ -980,85 +980,85 @@ namespace SudokuHelper
       // Nothing is editable without a cell, or on a locked cell outside initialisation mode.
       if (selectedCell == null || (selectedCell.Locked && mnuGridConfig.Checked == false))
       {
-        for (int num2 = 0; num2 <= 9; num2++)
+        for (int index = 0; index <= 9; index++)
         {
-          CmdValues[num2].BackColor = Common.InactiveBackColor;
-          CmdInhibs[num2].BackColor = Common.InactiveBackColor;
-          CmdInhibs[num2].ForeColor = Common.InactiveForeColor;
-          CmdValues[num2].Enabled = false;
-          CmdInhibs[num2].Enabled = false;
-          CmdValues[num2].ForeColor = Common.InactiveForeColor;
-          CmdInhibs[num2].ForeColor = Common.InactiveForeColor;
+          CmdValues[index].BackColor = Common.InactiveBackColor;
+          CmdInhibs[index].BackColor = Common.InactiveBackColor;
+          CmdInhibs[index].ForeColor = Common.InactiveForeColor;
+          CmdValues[index].Enabled = false;
+          CmdInhibs[index].Enabled = false;
+          CmdValues[index].ForeColor = Common.InactiveForeColor;
+          CmdInhibs[index].ForeColor = Common.InactiveForeColor;
         }
       }
       else if ((mnuGridClueNone.Checked) || mnuGridConfig.Checked)
       {
-        for (int num2 = 0; num2 <= 9; num2++)
+        for (int index = 0; index <= 9; index++)
         {
           // Clear (0) is offered only when the cell holds a value. All digits are offered because
           // no candidate filtering applies in this mode.
-          CmdValues[num2].Enabled = (num2 > 0) || (selectedCell.Value != 0);
-          CmdValues[num2].BackColor = ((num2 > 0) || (selectedCell.Value != 0)) ? Common.ValueColor : Common.InactiveBackColor;
-          CmdInhibs[num2].BackColor = Common.InactiveBackColor;
-          CmdInhibs[num2].Enabled = false;
-          CmdValues[num2].ForeColor = CmdValues[num2].Enabled ? Common.ActiveForeColor : Common.InactiveForeColor;
-          CmdInhibs[num2].ForeColor = Common.InactiveForeColor;
+          CmdValues[index].Enabled = (index > 0) || (selectedCell.Value != 0);
+          CmdValues[index].BackColor = ((index > 0) || (selectedCell.Value != 0)) ? Common.ValueColor : Common.InactiveBackColor;
+          CmdInhibs[index].BackColor = Common.InactiveBackColor;
+          CmdInhibs[index].Enabled = false;
+          CmdValues[index].ForeColor = CmdValues[index].Enabled ? Common.ActiveForeColor : Common.InactiveForeColor;
+          CmdInhibs[index].ForeColor = Common.InactiveForeColor;
         }
       }
       else
       {
         CmdValues[0].Enabled = selectedCell.Value != 0;
         CmdValues[0].BackColor = CmdValues[0].Enabled ? Common.ValueColor : Common.InactiveBackColor;
-        Button button2;
-        for (int num2 = 1; num2 <= 9; num2++)
+        Button button;
+        for (int index = 1; index <= 9; index++)
         {
-          button2 = CmdValues[num2];
-          button2.Enabled = true;
+          button = CmdValues[index];
+          button.Enabled = true;
           // In play, a digit is offered only on an empty cell, when it is still available and not
           // switched off by the user.
-          if ((num2 == selectedCell.Value) && !selectedCell.Locked)
-            button2.Enabled = false;
-          if (selectedCell.Avail[num2] == false)
-            button2.Enabled = false;
-          if (selectedCell.GetInhib(num2))
-            button2.Enabled = false;
+          if ((index == selectedCell.Value) && !selectedCell.Locked)
+            button.Enabled = false;
+          if (selectedCell.Avail[index] == false)
+            button.Enabled = false;
+          if (selectedCell.GetInhib(index))
+            button.Enabled = false;
           if (selectedCell.Value != 0)
-            button2.Enabled = false;
-          button2.BackColor = button2.Enabled ? Common.ValueColor : Common.InactiveBackColor;
-          button2 = CmdInhibs[num2];
-          button2.Enabled = true;
+            button.Enabled = false;
+          button.BackColor = button.Enabled ? Common.ValueColor : Common.InactiveBackColor;
+          button = CmdInhibs[index];
+          button.Enabled = true;
           if (selectedCell.Value != 0)
-            button2.Enabled = false;
+            button.Enabled = false;
           if (selectedCell.Locked)
-            button2.Enabled = false;
-          if (!selectedCell.Avail[num2])
-            button2.Enabled = false;
-          if (!button2.Enabled)
-            button2.BackColor = Common.InactiveBackColor;
-          else if (selectedCell.GetInhib(num2))
-            button2.BackColor = Common.InhibColor;
+            button.Enabled = false;
+          if (!selectedCell.Avail[index])
+            button.Enabled = false;
+          if (!button.Enabled)
+            button.BackColor = Common.InactiveBackColor;
+          else if (selectedCell.GetInhib(index))
+            button.BackColor = Common.InhibColor;
           else
-            button2.BackColor = Common.ValueColor;
+            button.BackColor = Common.ValueColor;
 
-          CmdValues[num2].ForeColor = CmdValues[num2].Enabled ? Common.ActiveForeColor : Common.InactiveForeColor;
-          CmdInhibs[num2].ForeColor = CmdInhibs[num2].Enabled ? Common.ActiveForeColor : Common.InactiveForeColor;
+          CmdValues[index].ForeColor = CmdValues[index].Enabled ? Common.ActiveForeColor : Common.InactiveForeColor;
+          CmdInhibs[index].ForeColor = CmdInhibs[index].Enabled ? Common.ActiveForeColor : Common.InactiveForeColor;
         }
-        button2 = CmdInhibs[0];
-        // num3 counts the switched-off candidates. The "all" button works only when none (0) or
-        // all (9) are off. Any mixed count disables it and shows "X".
-        int num3 = 0;
-        for (int num2 = 1; num2 <= 9; num2++)
-          if (selectedCell.GetInhib(num2))
-            num3++;
-        button2.Enabled = (num3 == 0) || (num3 == 9);
+        button = CmdInhibs[0];
+        // inhibCount counts the switched-off candidates. The "all" button works only when none (0)
+        // or all (9) are off. Any mixed count disables it and shows "X".
+        int inhibCount = 0;
+        for (int index = 1; index <= 9; index++)
+          if (selectedCell.GetInhib(index))
+            inhibCount++;
+        button.Enabled = (inhibCount == 0) || (inhibCount == 9);
         // With 9 off, the button turns all on again ("Valider tout"); with 0 off, it turns all off
         // ("Dévalider tout").
-        Tip.SetToolTip(button2, button2.Enabled ? ((num3 == 9) ? "Valider tout" : "Dévalider tout") : "");
-        button2.Text = button2.Enabled ? "" : "X";
-        if (button2.Enabled)
-          button2.BackColor = (num3 == 0) ? Common.InhibColor : Common.ValueColor;
+        Tip.SetToolTip(button, button.Enabled ? ((inhibCount == 9) ? "Valider tout" : "Dévalider tout") : "");
+        button.Text = button.Enabled ? "" : "X";
+        if (button.Enabled)
+          button.BackColor = (inhibCount == 0) ? Common.InhibColor : Common.ValueColor;
         else
-          button2.BackColor = Common.InactiveBackColor;
+          button.BackColor = Common.InactiveBackColor;
       }
     }
     #endregion
@@ -1499,7 +1499,7 @@ namespace SudokuHelper
       this.mnuHelpUpdate.Name = "mnuHelpUpdate";
       this.mnuHelpUpdate.Size = new System.Drawing.Size(220, 22);
       this.mnuHelpUpdate.Text = "Rechercher des &mises à jour";
-      this.mnuHelpUpdate.Click += new System.EventHandler(this.MnuHekpUpdate_Click);
+      this.mnuHelpUpdate.Click += new System.EventHandler(this.MnuHelpUpdate_Click);
       // 
       // mnuHelpSep2
       // 

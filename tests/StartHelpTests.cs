@@ -54,7 +54,7 @@ namespace SudokuHelper.Tests
 			Directory.CreateDirectory(site);
 			ProfileString.SetIniParam("Options", "UpdateSite", "http://127.0.0.1:" + port + "/");
 			Assert.Empty(Ui.Answer(() => UpdateSearch.DoUpdSearch()));
-			Assert.Contains("a échoué", Ui.Answer(() => Ui.Click(F.Main, "MnuHekpUpdate_Click")).Single());
+			Assert.Contains("a échoué", Ui.Answer(() => Ui.Click(F.Main, "MnuHelpUpdate_Click")).Single());
 
 			using (Process server = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m http.server " + port + " --bind 127.0.0.1")
 			       { WorkingDirectory = site, UseShellExecute = false, RedirectStandardError = true }))
@@ -66,7 +66,7 @@ namespace SudokuHelper.Tests
 					Assert.Contains("La version 99.1 est disponible", Ui.Answer(() => UpdateSearch.DoUpdSearch(), DialogResult.No).Single());
 					File.WriteAllText(Path.Combine(site, "version.txt"), Application.ProductVersion);
 					Assert.Empty(Ui.Answer(() => UpdateSearch.DoUpdSearch()));
-					Assert.Contains("est à jour", Ui.Answer(() => Ui.Click(F.Main, "MnuHekpUpdate_Click")).Single());
+					Assert.Contains("est à jour", Ui.Answer(() => Ui.Click(F.Main, "MnuHelpUpdate_Click")).Single());
 				}
 				finally
 				{
