@@ -207,9 +207,7 @@ namespace BriveVik {
 			using (TextReader sr = new StreamReader(FilePath)) {
 				XmlSerializer xmlsrzr = new XmlSerializer(DestType);
 
-				object wRet = xmlsrzr.Deserialize(sr);
-
-				return wRet;
+				return xmlsrzr.Deserialize(sr);
 			}
 		}
 
@@ -235,8 +233,7 @@ namespace BriveVik {
 			if (Subject == null || Subject == "") return "";
 			try {
 				byte[] Data = Convert.FromBase64String(Subject);
-				string Decod = System.Text.Encoding.Default.GetString(Data);
-				return Decod;
+				return System.Text.Encoding.Default.GetString(Data);
 			}
 			catch {
 				return "";

@@ -60,9 +60,7 @@ namespace SudokuHelper {
 		void SaveParams() {
 			// Sauvegarde des paramètres entre deux séances dans le répertoire utilisateur :
 			BriveVik.ProfileString.SetIniParam("MultiGen","Path",this.txttargetPath.Text);
-			// Stored as a double because the count goes through the numeric overload of
-			// SetIniParam.
-			BriveVik.ProfileString.SetIniParam("MultiGen","GridNum",(double)Decimal.ToInt32(this.updGridNum.Value));
+			BriveVik.ProfileString.SetIniParam("MultiGen","GridNum",Decimal.ToInt32(this.updGridNum.Value));
 			BriveVik.ProfileString.SetIniParam("MultiGen","GridNames",this.txtGridNames.Text);
 			BriveVik.ProfileString.SetIniParam("MultiGen","Beep",this.chkBeep.Checked);
 			BriveVik.ProfileString.SetIniParam("MultiGen","Hide",this.chkHide.Checked);
@@ -107,7 +105,7 @@ namespace SudokuHelper {
 			
 			this.txttargetPath.Text = BriveVik.ProfileString.GetIniParam("MultiGen","Path",this.txttargetPath.Text);
 			// Assigning a value below the control's Minimum of 1 makes NumericUpDown throw.
-			this.updGridNum.Value = (int)BriveVik.ProfileString.GetIniParam("MultiGen","GridNum",(double)Decimal.ToInt32(this.updGridNum.Value));
+			this.updGridNum.Value = BriveVik.ProfileString.GetIniParam("MultiGen","GridNum",Decimal.ToInt32(this.updGridNum.Value));
 			this.txtGridNames.Text = BriveVik.ProfileString.GetIniParam("MultiGen","GridNames",this.txtGridNames.Text);
 			this.chkBeep.Checked = BriveVik.ProfileString.GetIniParam("MultiGen","Beep",this.chkBeep.Checked);
 			this.chkHide.Checked = BriveVik.ProfileString.GetIniParam("MultiGen","Hide",this.chkHide.Checked);

@@ -24,7 +24,7 @@ namespace SudokuHelper
 		private static bool[,] IsInCol = new bool[9, 10];
 		private static bool[,] IsInBlk = new bool[9, 10];
 
-		private static TimeSpan TimeOut = new TimeSpan(0, 0, (int) ProfileString.GetIniParam("Options", "TimeOut", 60));
+		private static TimeSpan TimeOut = new TimeSpan(0, 0, ProfileString.GetIniParam("Options", "TimeOut", 60));
 
 		private static Random Rnd = new Random();
 
@@ -277,7 +277,7 @@ namespace SudokuHelper
 		/// </summary>
 		private static SudokuCell[,] GetUniqueSolution(int[] Grid)
 		{
-			int ResolMax = (int) ProfileString.GetIniParam("Options", "ResolLoop", 100);
+			int ResolMax = ProfileString.GetIniParam("Options", "ResolLoop", 100);
 			int LoopNum = 0;
 			int ResolValid = 25;
 			bool IsValid = true;

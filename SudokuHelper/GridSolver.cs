@@ -108,7 +108,7 @@ namespace SudokuHelper
 
 		private static int SubNum(int Row, int Col)
 		{
-			return 3 * (int)(Row / 3) + (int)(Col / 3);
+			return 3 * (Row / 3) + Col / 3;
 		}
 
 		private static void FillPositions()

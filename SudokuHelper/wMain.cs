@@ -615,7 +615,7 @@ namespace SudokuHelper
         }
       // The MRU cap is stored as a number in the ini file and truncated to an int; the current cap
       // is the default.
-      mruMenu.MaxEntries = (int)ProfileString.GetIniParam("MRU", "max", (double)mruMenu.MaxEntries);
+      mruMenu.MaxEntries = ProfileString.GetIniParam("MRU", "max", mruMenu.MaxEntries);
     }
     
     private void MnuGridConfig_Click(object sender, EventArgs e)

@@ -28,14 +28,14 @@ namespace SudokuHelper {
 
 			// The saved index must lie within the tab count, since SelectedIndex rejects values
 			// out of range.
-			tabPages.SelectedIndex = (int)ProfileString.GetIniParam("Options", "ActiveTab", tabPages.SelectedIndex);
+			tabPages.SelectedIndex = ProfileString.GetIniParam("Options", "ActiveTab", tabPages.SelectedIndex);
 
 			foreach (Control ctrl in tabPage2.Controls) {
 				if(ctrl.Name.Left(8) == "lblColor") {
 					int argb = ctrl.BackColor.ToArgb();
 					// The key suffix is the last character of the name, so lblColor0..lblColor6
 					// map to Color_0..Color_6; a name ending in two digits would share a key.
-					argb = (int)ProfileString.GetIniParam("Options", "Color_" + ctrl.Name.Right(1), argb);
+					argb = ProfileString.GetIniParam("Options", "Color_" + ctrl.Name.Right(1), argb);
 					ctrl.BackColor = Color.FromArgb(argb); 
 				}
 			}
@@ -48,7 +48,7 @@ namespace SudokuHelper {
 			chkLevelAsk.Checked = ProfileString.GetIniParam("Options", "LevelAsk", false);
 			chkNotUnique.Checked = ProfileString.GetIniParam("Options", "NotUnique", false);
 			chkPrintOrient.Checked = ProfileString.GetIniParam("Options", "PrintOrient", false);
-			updMruNum.Value = (int)ProfileString.GetIniParam("MRU", "max", (int)updMruNum.Value);
+			updMruNum.Value = ProfileString.GetIniParam("MRU", "max", (int)updMruNum.Value);
 			chkNoUpdateSearch.Checked = ProfileString.GetIniParam("Options", "NoUpdateSearch", false);
 
 			cboLoops.Text = ProfileString.GetIniParam("Options", "ResolLoop", cboLoops.Text);
@@ -107,7 +107,7 @@ namespace SudokuHelper {
 			if(clrPicker.CustomColors.Length != 0) {
 				int[] CC = new int[clrPicker.CustomColors.Length];
 				for(int x = 0; x < clrPicker.CustomColors.Length; x++) {
-					CC[x] = (int)ProfileString.GetIniParam("CustomColors", x.ToString(), clrPicker.CustomColors[x]);
+					CC[x] = ProfileString.GetIniParam("CustomColors", x.ToString(), clrPicker.CustomColors[x]);
 				}
 				clrPicker.CustomColors = CC;
 			}
