@@ -194,7 +194,7 @@ namespace SudokuHelper
       // extension are opened; all other arguments are skipped.
       for (int i = 1; i < cmd.Length; i++)
       {
-        if (File.Exists(cmd[i]) && Path.GetExtension(cmd[i]).ToLower() == ".sh3")
+        if (File.Exists(cmd[i]) && Path.GetExtension(cmd[i]).ToLower() == Common.FileExt)
         {
           string filename = cmd[i];
           hasParamFile = true;

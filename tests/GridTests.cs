@@ -10,7 +10,8 @@ using Xunit;
 namespace SudokuHelper.Tests
 {
 	/// <summary>
-	/// The grid jobs, run from wMain's menu and button handlers on its grids.
+	/// Play, editing, files, clues, undo and help on wMain's grids, run from its menu and button
+	/// handlers.
 	/// </summary>
 	[Collection("wMain")]
 	public class GridTests
